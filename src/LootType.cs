@@ -1,0 +1,1 @@
+public enum LootType{Biscuit,Shoe,PhoneNumber}
