@@ -76,12 +76,12 @@ public class Player : MonoBehaviour {
 		}
 	}
 	
-	public void AddLoot(Loot lewt)
+	public void AddLoot(Loot loot)
 	{
-		switch(lewt.type)
+		switch(loot.type)
 		{
 			case LootType.PhoneNumber:
-				ShowNumberGUI(lewt.GetNumber());
+				ShowNumberGUI(loot.GetNumber());
 				break;
 			case LootType.Biscuit:
 				dog.Heal();
@@ -90,7 +90,7 @@ public class Player : MonoBehaviour {
 				AddToSpeed(1.0f);
 				break;
 		}
-		Destroy(lewt.gameObject);
+		Destroy(loot.gameObject);
 		dog.SetTargetToPlayer();
 	}
 	
