@@ -20,17 +20,17 @@ public class Spawner : MonoBehaviour {
 	{
 		if(bGameActive)
 		{
-			GameObject newEnoObj = Instantiate(Resources.Load("Enemy"),thisTransform.position, Quaternion.LookRotation(waypoints[0].position-thisTransform.position)) as GameObject;
+			GameObject enemyObj = Instantiate(Resources.Load("Enemy"),thisTransform.position, Quaternion.LookRotation(waypoints[0].position-thisTransform.position)) as GameObject;
 			int i = Random.Range(1,textureCount+1);
 			string tex = "Texture"+i;
-			Enemy eno = (Enemy)newEnoObj.GetComponent("Enemy");
-			if(eno)
+			Enemy enemy = (Enemy)enemyObj.GetComponent("Enemy");
+			if(enemy)
 			{
-				eno.SetTexture((Texture)Resources.Load(tex));
-				eno.SetSpeed(speed);
-				eno.SetWaypoints(waypoints);
-				eno.SetNumber(number);
-				eno.SetDistance(dist);
+				enemy.SetTexture((Texture)Resources.Load(tex));
+				enemy.SetSpeed(speed);
+				enemy.SetWaypoints(waypoints);
+				enemy.SetNumber(number);
+				enemy.SetDistance(dist);
 			}
 		}
 	}
